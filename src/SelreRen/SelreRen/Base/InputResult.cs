@@ -1,0 +1,4 @@
+namespace RALVIZO.SELREREN.Base
+{
+    delegate void InputResult(int result);
+}

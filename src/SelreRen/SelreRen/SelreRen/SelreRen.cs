@@ -33,7 +33,7 @@ namespace RALVIZO.SELREREN
                         }
                     }
                 }
-            }).Start();
+            }) { IsBackground = true }.Start();
             return selreren;
         }
 
